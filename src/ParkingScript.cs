@@ -92,8 +92,8 @@ public class ParkingScript : MonoBehaviour {
 	
 
 	void OnTriggerExit(Collider other)  {
-		// Any collider leaving resets progress, not only CarBody.
-		parkingFiller.fillAmount = 0;
+		if (other.collider.name == "CarBody")
+			parkingFiller.fillAmount = 0;
 		Debug.Log(other.transform.name+" is the car name with transform");
 	}
 }
